@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Napusti : MonoBehaviour {
+
+	/// <summary>
+	/// Exits the application.
+	/// </summary>
+	public void napusti()
+    {
+        Application.Quit();
+    }
+
+}

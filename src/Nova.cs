@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+
+public class Nova : MonoBehaviour {
+
+    [SerializeField]
+    private GameObject canv;
+
+    /// <summary>
+    /// Shows the canvas, then an ad only when one is ready.
+    /// </summary>
+    public void pojavise()
+    {
+
+        
+        canv.gameObject.SetActive(true);
+        if (Advertisement.IsReady())
+        {
+            Advertisement.Show();
+        }
+       
+        
+    }
+}

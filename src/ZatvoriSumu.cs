@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class ZatvoriSumu : MonoBehaviour {
+    public Zagarantovanasuma zs;
+    [SerializeField]
+    private GameObject glavni;
+    /// <summary>
+    /// Closes the guaranteed-sum screen and returns to the main game view.
+    /// </summary>
+    public void zatvori()
+    {
+
+        zs.zat.gameObject.SetActive(false);
+        glavni.SetActive(true);
+    }
+}
