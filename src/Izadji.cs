@@ -26,9 +26,9 @@ public class Izadji  : MonoBehaviour {
             // 10 or more pays vrednosti[10].
             if (score.nabroju < 5)
             {
-                gla.gameObject.SetActive(false);
-                pane.gameObject.SetActive(false);
-                pob.gameObject.SetActive(true);
+                gla.SetActive(false);
+                pane.SetActive(false);
+                pob.SetActive(true);
                 pobeda.text = "Niste nista osvojili.";
                 
                 // Resets flank so the next call pays by the full count unless another wrong answer
@@ -38,17 +38,17 @@ public class Izadji  : MonoBehaviour {
             }
             else if (score.nabroju >= 5 && score.nabroju < 10)
             {
-                gla.gameObject.SetActive(false);
-                pane.gameObject.SetActive(false);
-                pob.gameObject.SetActive(true);
+                gla.SetActive(false);
+                pane.SetActive(false);
+                pob.SetActive(true);
                 pobeda.text = "Cestitamo! Osvojili ste: " + vrednosti[5] + "rsd.";
                 Potvrda.flank = true;
             }
             else if (score.nabroju >= 10)
             {
-                gla.gameObject.SetActive(false);
-                pane.gameObject.SetActive(false);
-                pob.gameObject.SetActive(true);
+                gla.SetActive(false);
+                pane.SetActive(false);
+                pob.SetActive(true);
                 pobeda.text = "Cestitamo! Osvojili ste: " + vrednosti[10] + "rsd";
                 Potvrda.flank = true;
             }
@@ -57,9 +57,9 @@ public class Izadji  : MonoBehaviour {
         else
 
         {
-            gla.gameObject.SetActive(false);
-            pane.gameObject.SetActive(false);
-            pob.gameObject.SetActive(true);
+            gla.SetActive(false);
+            pane.SetActive(false);
+            pob.SetActive(true);
             // Walking away pays the sum for every correct answer so far.
             pobeda.text = "Cestitamo! Osvojili ste: " + vrednosti[score.nabroju] + " rsd.";
         } 

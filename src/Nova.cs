@@ -14,7 +14,7 @@ public class Nova : MonoBehaviour {
     {
 
         
-        canv.gameObject.SetActive(true);
+        canv.SetActive(true);
         if (Advertisement.IsReady())
         {
             Advertisement.Show();

@@ -33,7 +33,7 @@ public class Ponovo : MonoBehaviour
         }
         // The ladder is cleared before the screens are switched back.
         blinkovanje.iskljuci_sve();
-        pob.gameObject.SetActive(false);
+        pob.SetActive(false);
         pane.SetActive(true);
         gla.SetActive(true);
         aod.interactable = true;

@@ -10,7 +10,7 @@ public class ZatvoriSumu : MonoBehaviour {
     public void zatvori()
     {
 
-        zs.zat.gameObject.SetActive(false);
+        zs.zat.SetActive(false);
         glavni.SetActive(true);
     }
 }

@@ -22,7 +22,6 @@ namespace UnityEngine
             this.name = name;
             this.roditelj = roditelj;
         }
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return prikazan; } }
         public bool activeInHierarchy { get { return prikazan && (roditelj == null || roditelj.activeInHierarchy); } }
         public void SetActive(bool value)
