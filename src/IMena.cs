@@ -34,10 +34,8 @@ public class IMena : MonoBehaviour {
         t5.text = string.Empty;
         t2.text = string.Empty;        
         StartCoroutine(pisi(0.1f));
-        System.DateTime from = System.DateTime.Now;
         // Shows today's date in day.month.year form.
-        string s = from.ToString("dd.MM.yyyy");
-        t3.text = s.ToString();
+        t3.text = System.DateTime.Now.ToString("dd.MM.yyyy");
 
     }
     /// <summary>

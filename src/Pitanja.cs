@@ -50,8 +50,7 @@ public class Pitanja : MonoBehaviour
 
     void Start ()
     {
-        string mojastring = citac.text;
-        SimpleJSON.JSONNode PacijentJSON = SimpleJSON.JSONNode.Parse(mojastring);
+        SimpleJSON.JSONNode PacijentJSON = SimpleJSON.JSONNode.Parse(citac.text);
         brojpitanja = PacijentJSON["pitanja"].Count;
         Debug.Log(brojpitanja);
         for (int i = 0; i < brojpitanja; i++)
@@ -61,7 +60,7 @@ public class Pitanja : MonoBehaviour
         }
         // Range with ints excludes the top, so pil is 0 to brojpitanja-1.
         pil = UnityEngine.Random.Range(0, brojpitanja); 
-        Debug.Log(string.Empty + pil);
+        Debug.Log(pil);
         // rednibroj marks a question as used: 0 unused, 1 shown.
         if (pit[pil].rednibroj == 0)
         {
@@ -83,7 +82,7 @@ public class Pitanja : MonoBehaviour
     public void callme()
     {
         pil = UnityEngine.Random.Range(0, brojpitanja);
-        Debug.Log(string.Empty+pil);
+        Debug.Log(pil);
         if (pit[pil].rednibroj == 0)
         {
             tekst[0].text = pit[pil].text_pitanja;

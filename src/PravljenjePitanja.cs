@@ -21,8 +21,7 @@ public class PravljenjePitanja : MonoBehaviour {
             // The relative path depends on the process working directory, not the Assets folder.
             using (StreamReader sr = new StreamReader("baza.txt"))
             {
-                string mojaString = sr.ReadToEnd();
-                JSONNode PacijentJSON = JSON.Parse(mojaString);
+                JSONNode PacijentJSON = JSON.Parse(sr.ReadToEnd());
                 Debug.Log(PacijentJSON["pitanja"].Count);
                 for (int i = 0; i <  PacijentJSON["pitanja"].Count; i++)
                 {

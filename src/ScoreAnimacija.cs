@@ -26,7 +26,7 @@ public class ScoreAnimacija : MonoBehaviour {
     void Start()
     {
 
-        vrednostText.text = string.Empty + value + "rsd";
+        vrednostText.text = value + "rsd";
         // Near-zero fade duration switches the bar off at once; Blinkon and Blinkoff use the same.
         bar.CrossFadeAlpha(0f, 0.00001f, true);
 
