@@ -94,9 +94,9 @@ public class Blinkovanjesuma : MonoBehaviour
             StopCoroutine(Treptaji());
         }
     }
-    public void setanim(bool asd)
+    public void setanim(bool stanje)
     {
-        anim = asd;
+        anim = stanje;
     }
     public bool isanim()
     {

@@ -19,8 +19,8 @@ public class Izadji  : MonoBehaviour {
 
     public void odustani()
     {
-        // flank false means a wrong answer; count 0 also takes this path and wins nothing.
-        if (Potvrda.flank == false || score.nabroju == 0)
+        // bezGreske false means a wrong answer; count 0 also takes this path and wins nothing.
+        if (Potvrda.bezGreske == false || score.nabroju == 0)
         {
             // Wrong answer pays the last guaranteed sum: under 5 nothing, 5–9 pays vrednosti[5],
             // 10 or more pays vrednosti[10].
@@ -31,9 +31,9 @@ public class Izadji  : MonoBehaviour {
                 pob.SetActive(true);
                 pobeda.text = "Niste nista osvojili.";
                 
-                // Resets flank so the next call pays by the full count unless another wrong answer
+                // Resets bezGreske so the next call pays by the full count unless another wrong answer
                 // clears it.
-                Potvrda.flank = true;
+                Potvrda.bezGreske = true;
                 
             }
             else if (score.nabroju >= 5 && score.nabroju < 10)
@@ -42,7 +42,7 @@ public class Izadji  : MonoBehaviour {
                 pane.SetActive(false);
                 pob.SetActive(true);
                 pobeda.text = "Cestitamo! Osvojili ste: " + vrednosti[5] + "rsd.";
-                Potvrda.flank = true;
+                Potvrda.bezGreske = true;
             }
             else if (score.nabroju >= 10)
             {
@@ -50,7 +50,7 @@ public class Izadji  : MonoBehaviour {
                 pane.SetActive(false);
                 pob.SetActive(true);
                 pobeda.text = "Cestitamo! Osvojili ste: " + vrednosti[10] + "rsd";
-                Potvrda.flank = true;
+                Potvrda.bezGreske = true;
             }
 
         }

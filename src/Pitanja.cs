@@ -50,13 +50,13 @@ public class Pitanja : MonoBehaviour
 
     void Start ()
     {
-        SimpleJSON.JSONNode PacijentJSON = SimpleJSON.JSONNode.Parse(citac.text);
-        brojpitanja = PacijentJSON["pitanja"].Count;
+        SimpleJSON.JSONNode bazaJSON = SimpleJSON.JSONNode.Parse(citac.text);
+        brojpitanja = bazaJSON["pitanja"].Count;
         Debug.Log(brojpitanja);
         for (int i = 0; i < brojpitanja; i++)
         {
-            pit[i] = new Pitanje(0,(string)PacijentJSON["pitanja"][i]["Text"], (string)PacijentJSON["pitanja"][i]["OdgovorA"], (string)PacijentJSON["pitanja"][i]["OdgovorB"], (string)PacijentJSON["pitanja"][i]["OdgovorC"],
-                (string)PacijentJSON["pitanja"][i]["OdgovorD"], PacijentJSON["pitanja"][i]["Tacan"].ToString()[1]);
+            pit[i] = new Pitanje(0,(string)bazaJSON["pitanja"][i]["Text"], (string)bazaJSON["pitanja"][i]["OdgovorA"], (string)bazaJSON["pitanja"][i]["OdgovorB"], (string)bazaJSON["pitanja"][i]["OdgovorC"],
+                (string)bazaJSON["pitanja"][i]["OdgovorD"], bazaJSON["pitanja"][i]["Tacan"].ToString()[1]);
         }
         // Range with ints excludes the top, so pil is 0 to brojpitanja-1.
         pil = UnityEngine.Random.Range(0, brojpitanja); 

@@ -15,7 +15,7 @@ public class Potvrda : MonoBehaviour {
     /// <summary>
     /// Shared across instances; Izadji reads it to tell a wrong answer from walking away.
     /// </summary>
-    public static bool flank=true;
+    public static bool bezGreske=true;
     public Izadji iz;
     public Odgovaranje odgov;
     public Button aod;
@@ -90,7 +90,7 @@ public class Potvrda : MonoBehaviour {
             }
             a.SetActive(false);
             // Tells odustani to pay only the guaranteed sum.
-            flank = false;
+            bezGreske = false;
             iz.odustani();
 
 

@@ -21,16 +21,16 @@ public class PravljenjePitanja : MonoBehaviour {
             // The relative path depends on the process working directory, not the Assets folder.
             using (StreamReader sr = new StreamReader("baza.txt"))
             {
-                JSONNode PacijentJSON = JSON.Parse(sr.ReadToEnd());
-                Debug.Log(PacijentJSON["pitanja"].Count);
-                for (int i = 0; i <  PacijentJSON["pitanja"].Count; i++)
+                JSONNode bazaJSON = JSON.Parse(sr.ReadToEnd());
+                Debug.Log(bazaJSON["pitanja"].Count);
+                for (int i = 0; i <  bazaJSON["pitanja"].Count; i++)
                 {
-                    Debug.Log(PacijentJSON["pitanja"][i]["Text"]);
-                    Debug.Log(PacijentJSON["pitanja"][i]["OdgovorA"]);
-                    Debug.Log(PacijentJSON["pitanja"][i]["OdgovorB"]);
-                    Debug.Log(PacijentJSON["pitanja"][i]["OdgovorC"]);
-                    Debug.Log(PacijentJSON["pitanja"][i]["OdgovorD"]);
-                    Debug.Log(PacijentJSON["pitanja"][i]["Tacan"]);
+                    Debug.Log(bazaJSON["pitanja"][i]["Text"]);
+                    Debug.Log(bazaJSON["pitanja"][i]["OdgovorA"]);
+                    Debug.Log(bazaJSON["pitanja"][i]["OdgovorB"]);
+                    Debug.Log(bazaJSON["pitanja"][i]["OdgovorC"]);
+                    Debug.Log(bazaJSON["pitanja"][i]["OdgovorD"]);
+                    Debug.Log(bazaJSON["pitanja"][i]["Tacan"]);
                 }
             }
         }

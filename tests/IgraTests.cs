@@ -16,7 +16,7 @@ public class IgraTests
     public IgraTests()
     {
         score.nabroju = 0;
-        Potvrda.flank = true;
+        Potvrda.bezGreske = true;
         Ponovo.flag = true;
     }
 
@@ -91,7 +91,7 @@ public class IgraTests
         Assert.DoesNotContain("[igra]", scena.Ekran());
         Klik("igraj ponovo", "zatvori reklamu");
         Assert.Matches(@"\n  \(" + pogresan + @"\) .+ -netacno\n", scena.Ekran());
-        Assert.True(Potvrda.flank);
+        Assert.True(Potvrda.bezGreske);
     }
 
     [Theory]
